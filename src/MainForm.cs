@@ -44,7 +44,7 @@ public class MainForm : Form
     private string _path = "C:\\";
     private readonly BackgroundWorker _compressWorker = new BackgroundWorker();
     private readonly BackgroundWorker _openWorker = new BackgroundWorker();
-    private StatusForm _progress = new StatusForm();
+    private ProgressForm _progress = new ProgressForm();
     public MainForm()
     {
         InitializeComponent();
@@ -359,10 +359,10 @@ public class MainForm : Form
             {
                 dstFile = this.listViewFile.SelectedItems[0].Text + ".chi_compress";
             }
-            NameInputForm getFile = new NameInputForm(dstFile);
+            RenameForm getFile = new RenameForm(dstFile);
             if (getFile.ShowDialog() == DialogResult.OK)
             {
-                dstFile = getFile.FileName;
+                dstFile = getFile.NewName;
 
                 // The archive is always written into the current folder, whatever name the user
                 // typed.

@@ -101,6 +101,35 @@ public class ProgressForm : Form
 
     }
 /// <summary>
+/// 开始压缩：记下压缩文件的位置，进度条从空开始
+/// </summary>
+    public void BeginCompress(string archivePath)
+    {
+        this.DestinationPath = archivePath;
+        this.progressBar1.Value = this.progressBar1.Minimum;
+    }
+/// <summary>
+/// 压缩完成：进度条走到 Maximum，显示文件位置并关闭窗体
+/// </summary>
+    public void EndCompress()
+    {
+        this.Progress_PrograssChanged(this, new ProgressInfo(this.progressBar1.Maximum));
+    }
+/// <summary>
+/// 开始解压：记下压缩文件的位置
+/// </summary>
+    public void BeginExtract(string archivePath)
+    {
+        this.SourcePath = archivePath;
+    }
+/// <summary>
+/// 解压完成：关闭窗体
+/// </summary>
+    public void EndExtract()
+    {
+        this.Close();
+    }
+/// <summary>
 /// 窗体加载事件
 /// </summary>
     private void Progress_Load(object sender, EventArgs e)
