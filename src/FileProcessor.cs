@@ -51,8 +51,8 @@ public class FileProcessor
         {
             for (int i = 0; i < files.Length; i++)
             {
-                string name = files[i].FullName.Substring(baseFolder.Length).TrimStart(Path.DirectorySeparatorChar);
-                zip.PutNextEntry(new ZipEntry(name.Replace(Path.DirectorySeparatorChar, '/')));
+                // ZipOutputStream drops the leading separator and writes the others as '/'.
+                zip.PutNextEntry(new ZipEntry(files[i].FullName.Substring(baseFolder.Length)));
                 using (FileStream input = files[i].OpenRead())
                 {
                     input.CopyTo(zip);
