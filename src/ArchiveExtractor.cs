@@ -20,8 +20,8 @@ public sealed class ArchiveExtractor
 			}
 		}
 
-		// The archive is deleted whether or not extraction succeeded.
-		if (deleteArchive)
+		// The archive is deleted only when extraction succeeded.
+		if (deleteArchive && success)
 		{
 			System.IO.File.Delete(zipFileName);
 		}
@@ -45,7 +45,7 @@ public sealed class ArchiveExtractor
 			}
 		}
 
-		if (deleteArchive)
+		if (deleteArchive && success)
 		{
 			System.IO.File.Delete(zipFileName);
 		}
@@ -56,10 +56,12 @@ public sealed class ArchiveExtractor
 	public string ExtractArchive(string zipFileName, string targetFolder)
 	{
 		string extractedFileName = string.Empty;
+		ArchiveReader reader = null;
+		System.IO.FileStream output = null;
 
 		try
 		{
-			ArchiveReader reader = new ArchiveReader(System.IO.File.OpenRead(zipFileName.Trim()));
+			reader = new ArchiveReader(System.IO.File.OpenRead(zipFileName.Trim()));
 			ArchiveEntry entry;
 			string currentFolder = targetFolder;
 			string topFolder = StringTable.aky(93387976);
@@ -78,10 +80,10 @@ public sealed class ArchiveExtractor
 
 				if (directoryName != StringTable.aky(93387976))
 				{
+					currentFolder = targetFolder + StringTable.aky(93382377) + directoryName;
+
 					if (!System.IO.Directory.Exists(targetFolder + StringTable.aky(93382377) + directoryName))
 					{
-						currentFolder = targetFolder + StringTable.aky(93382377) + directoryName;
-
 						// Only folders that do not exist yet are checked here. The per-file check
 						// below still covers every written file.
 						if (!IsWithinFolder(targetFolder + StringTable.aky(93382377), currentFolder))
@@ -120,7 +122,7 @@ public sealed class ArchiveExtractor
 						throw new System.IO.IOException("Archive entry lies outside the target folder: " + entry.avl());
 					}
 
-					System.IO.FileStream output = System.IO.File.Create(outputPath);
+					output = System.IO.File.Create(outputPath);
 					int bytesRead = 2048;
 					byte[] buffer = new byte[2048];
 
@@ -141,8 +143,6 @@ public sealed class ArchiveExtractor
 				}
 			}
 
-			reader.Close();
-
 			return extractedFileName;
 		}
 		catch (System.Exception ex)
@@ -150,6 +150,19 @@ public sealed class ArchiveExtractor
 			// Failures are returned as text instead of thrown. Callers tell them apart by the
 			// first two characters of the result.
 			return StringTable.aky(93373719) + ex.Message;
+		}
+		finally
+		{
+			// The last entry's file and the archive are closed on every path, so neither stays
+			// locked after a failure.
+			if (output != null)
+			{
+				output.Close();
+			}
+			if (reader != null)
+			{
+				reader.Close();
+			}
 		}
 	}
 

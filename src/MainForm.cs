@@ -67,9 +67,14 @@ public class MainForm : Form
     private void OpenWork(object sender, RunWorkerCompletedEventArgs e)
     {
         // This runs on the UI thread once extraction has finished, so the list can be touched
-        // here. It then tells the status window that extraction ended.
+        // here. A thrown error or a failed extraction is told to the user, then the status window
+        // is told that extraction ended.
         this.listViewFile.Items.Clear();
         this.ShowFile(this._path);
+        if (e.Error != null || !(bool)e.Result)
+        {
+            MessageBox.Show("解压失败");
+        }
         this._progress.EndExtract();
     }
     //解压操作
@@ -82,16 +87,24 @@ public class MainForm : Form
         string dstPath = (string)arrayInfo[1];
 
         ArchiveExtractor uncomp = new ArchiveExtractor();
-        uncomp.ExtractAndOptionallyDelete(srcFilePath, dstPath, false);
+        e.Result = uncomp.ExtractAndOptionallyDelete(srcFilePath, dstPath, false);
     }
     //压缩完成后
     private void CompressWork(object sender, RunWorkerCompletedEventArgs e)
     {
         // This runs on the UI thread after the compress work returns; it reloads the current
-        // folder and then ends the status window.
+        // folder and then ends the status window, telling the user if the work threw.
         this.listViewFile.Items.Clear();
         this.ShowFile(this._path);
-        this._progress.EndCompress();
+        if (e.Error != null)
+        {
+            MessageBox.Show("压缩失败：" + e.Error.Message);
+            this._progress.Close();
+        }
+        else
+        {
+            this._progress.EndCompress();
+        }
     }
     //压缩操作
     private void CompressWork(object sender, DoWorkEventArgs e)
@@ -164,9 +177,16 @@ public class MainForm : Form
             string extName;
             extName = System.IO.Path.GetExtension(file);
             // 先根据后缀名，在root节点中，查找对应file name
-            string fileName = (string)Registry.ClassesRoot.OpenSubKey(extName).GetValue("");
+            string fileName;
+            using (RegistryKey extKey = Registry.ClassesRoot.OpenSubKey(extName))
+            {
+                fileName = (string)extKey.GetValue("");
+            }
             // 然后，在根据file name，查找file type
-            strTypeName = (string)Registry.ClassesRoot.OpenSubKey(fileName).GetValue("");
+            using (RegistryKey typeKey = Registry.ClassesRoot.OpenSubKey(fileName))
+            {
+                strTypeName = (string)typeKey.GetValue("");
+            }
         }
         catch (System.Exception)
         {
@@ -176,7 +196,9 @@ public class MainForm : Form
     private void ShowFile(string path)
     {
         this.listViewFile.Items.Clear();
-        // A fresh ImageList per folder keeps icons from the previous folder from piling up.
+        // A fresh ImageList per folder keeps icons from the previous folder from piling up; the
+        // previous one is disposed.
+        this.imageList1.Dispose();
         this.imageList1 = new ImageList(); //定义图片集合
 
         this.listViewFile.SmallImageList = this.imageList1;//listViewFile的小图标为这个图片集合里的图片
@@ -252,7 +274,7 @@ public class MainForm : Form
         }
         catch (System.Exception ex)
         {
-            Console.WriteLine("打开文件失败{0}", ex.ToString());
+            MessageBox.Show("打开文件失败" + ex.Message);
         }
 
     }
@@ -267,9 +289,10 @@ public class MainForm : Form
 
     private void webBrowser1_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
     {
-        // Any finished page outside these addresses is handed to the system's default handler
-        // through Process.Start.
-        if (!e.Url.AbsoluteUri.Equals("https://code.example/developer/project") &&//原目标
+        // Any finished http or https page outside these addresses is handed to the system's
+        // default handler through Process.Start; other schemes are never launched.
+        if ((e.Url.Scheme == Uri.UriSchemeHttp || e.Url.Scheme == Uri.UriSchemeHttps) &&
+            !e.Url.AbsoluteUri.Equals("https://code.example/developer/project") &&//原目标
             !e.Url.AbsoluteUri.Contains("https://code.example/developer") &&            //github主页
             !e.Url.AbsoluteUri.Equals("http://www.team.example/") &&                       //官网
             !e.Url.AbsoluteUri.Contains("http://maps.sogou.com/map/pc2/micro/map_micro_pc.html#110000_##13_##m"))
@@ -468,6 +491,7 @@ public class MainForm : Form
     /// </summary>
     public void LoadFileIcons()
     {
+        this.imageList1.Dispose();
         this.imageList1 = new ImageList(); //定义图片集合
         this.listViewFile.SmallImageList = this.imageList1;//listViewFile的小图标为这个图片集合里的图片
         DirectoryInfo thisDirectoryInfo = new DirectoryInfo(this._path);

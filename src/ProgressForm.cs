@@ -90,9 +90,9 @@ public class ProgressForm : Form
             FileProcessor compressFile = new FileProcessor();
             compressFile.SetProgressCallback(new FileProcessor.ProgressCallback(this.Progress_PrograssChanged));
 
-            // The file name is built from year, month, day, minutes, 12-hour hour and seconds, in
+            // The file name is built from year, month, day, minutes, 24-hour hour and seconds, in
             // that order, followed by ".zip".
-            string dstPath = this.TargetFolder + Path.DirectorySeparatorChar + DateTime.Now.ToString("yyyyMMddmmhhss") + ".zip";
+            string dstPath = this.TargetFolder + Path.DirectorySeparatorChar + DateTime.Now.ToString("yyyyMMddmmHHss") + ".zip";
             this.DestinationPath = dstPath;
 
             // This runs on the calling thread and returns only when compression is finished.

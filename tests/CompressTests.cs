@@ -61,4 +61,17 @@ public class CompressTests
 
         Assert.Equal(new[] { 33, 66, 100 }, values);
     }
+
+    [Fact]
+    public void AFailedWorkIsToldToTheUserAndNotShownAsDone()
+    {
+        MainForm form = new MainForm();
+        Set(form, "_path", NewFolder());
+
+        // The worker's thrown error, as the BackgroundWorker hands it to the completion handlers.
+        Assert.Equal(new[] { "压缩失败：disk full" }, Messages(() => Call(form, "CompressWork", form, new RunWorkerCompletedEventArgs(null, new IOException("disk full"), false))));
+        Assert.Equal(new[] { "解压失败" }, Messages(() => Call(form, "OpenWork", form, new RunWorkerCompletedEventArgs(null, new IOException("damaged"), false))));
+        Assert.Equal(new[] { "解压失败" }, Messages(() => Call(form, "OpenWork", form, new RunWorkerCompletedEventArgs(false, null, false))));
+        Assert.Empty(Messages(() => Call(form, "OpenWork", form, new RunWorkerCompletedEventArgs(true, null, false))));
+    }
 }
