@@ -1,3 +1,5 @@
+using ICSharpCode.SharpZipLib.Zip;
+
 public sealed class ArchiveExtractor
 {
 	public ArchiveExtractor()
@@ -56,27 +58,27 @@ public sealed class ArchiveExtractor
 	public string ExtractArchive(string zipFileName, string targetFolder)
 	{
 		string extractedFileName = string.Empty;
-		ArchiveReader reader = null;
+		ZipInputStream reader = null;
 		System.IO.FileStream output = null;
 
 		try
 		{
-			reader = new ArchiveReader(System.IO.File.OpenRead(zipFileName.Trim()));
-			ArchiveEntry entry;
+			reader = new ZipInputStream(System.IO.File.OpenRead(zipFileName.Trim()));
+			ZipEntry entry;
 			string currentFolder = targetFolder;
 			string topFolder = StringTable.aky(93387976);
 
-			while ((entry = reader.tb()) != null)
+			while ((entry = reader.GetNextEntry()) != null)
 			{
-				topFolder = System.IO.Path.GetDirectoryName(entry.avl());
+				topFolder = System.IO.Path.GetDirectoryName(entry.Name);
 
 				if (topFolder.IndexOf(StringTable.aky(93382377)) >= 0)
 				{
 					topFolder = topFolder.Substring(0, topFolder.IndexOf(StringTable.aky(93382377)) + 1);
 				}
 
-				string directoryName = System.IO.Path.GetDirectoryName(entry.avl());
-				string fileName = System.IO.Path.GetFileName(entry.avl());
+				string directoryName = System.IO.Path.GetDirectoryName(entry.Name);
+				string fileName = System.IO.Path.GetFileName(entry.Name);
 
 				if (directoryName != StringTable.aky(93387976))
 				{
@@ -88,7 +90,7 @@ public sealed class ArchiveExtractor
 						// below still covers every written file.
 						if (!IsWithinFolder(targetFolder + StringTable.aky(93382377), currentFolder))
 						{
-							throw new System.IO.IOException("Archive entry lies outside the target folder: " + entry.avl());
+							throw new System.IO.IOException("Archive entry lies outside the target folder: " + entry.Name);
 						}
 
 						System.IO.Directory.CreateDirectory(currentFolder);
@@ -119,7 +121,7 @@ public sealed class ArchiveExtractor
 					// targetFolder throws before any file is written.
 					if (!IsWithinFolder(targetFolder + StringTable.aky(93382377), outputPath))
 					{
-						throw new System.IO.IOException("Archive entry lies outside the target folder: " + entry.avl());
+						throw new System.IO.IOException("Archive entry lies outside the target folder: " + entry.Name);
 					}
 
 					output = System.IO.File.Create(outputPath);
