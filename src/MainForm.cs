@@ -23,8 +23,8 @@ public class MainForm : Form
     private System.Windows.Forms.ToolStripMenuItem githubToolStripMenuItem;
     private System.Windows.Forms.Button buttonCompress;
     private System.Windows.Forms.Button buttonUncompress;
-    private System.Windows.Forms.Button buttonCompression;
-    private System.Windows.Forms.Button buttonDeSet;
+    private System.Windows.Forms.Button buttonOpenFile;
+    private System.Windows.Forms.Button buttonDelete;
     private System.Windows.Forms.Button buttonNext;
     private System.Windows.Forms.Button buttonOpen;
     private System.Windows.Forms.Label label1;
@@ -57,9 +57,9 @@ public class MainForm : Form
         // in RunWorkerCompleted.
         this._openWorker.DoWork += new DoWorkEventHandler(this.OpenWork);
         this._openWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.OpenWork);
-        this.webBrowser1.Navigating += new WebBrowserNavigatingEventHandler(this.openWork);
+        this.webBrowser1.Navigating += new WebBrowserNavigatingEventHandler(this.webBrowser1_Navigating);
     }
-    private void openWork(object sender, WebBrowserNavigatingEventArgs e)
+    private void webBrowser1_Navigating(object sender, WebBrowserNavigatingEventArgs e)
     {
 
     }
@@ -321,7 +321,7 @@ public class MainForm : Form
         Process.Start("http://maps.sogou.com/map/pc2/micro/map_micro_pc.html#110000_##13_##m");
     }
 
-    private void buttonCompression_Click(object sender, EventArgs e)
+    private void buttonOpenFile_Click(object sender, EventArgs e)
     {
         string path = string.Empty;
         if (this.listViewFile.SelectedItems.Count > 0)
@@ -334,7 +334,7 @@ public class MainForm : Form
         }
     }
 
-    private void buttonDeSet_Click(object sender, EventArgs e)
+    private void buttonDelete_Click(object sender, EventArgs e)
     {
         if (this.listViewFile.SelectedItems.Count > 0)
         {
@@ -470,7 +470,7 @@ public class MainForm : Form
 
     }
 
-    private void leftBtnClick(object sender, EventArgs e)
+    private void buttonBack_Click(object sender, EventArgs e)
     {
         // GetParent returns null at a drive root, so the button does nothing there.
         if (Directory.GetParent(_path) != null)
@@ -551,8 +551,8 @@ public class MainForm : Form
         this.buttonBack = new System.Windows.Forms.Button();
         this.buttonOpen = new System.Windows.Forms.Button();
         this.buttonNext = new System.Windows.Forms.Button();
-        this.buttonDeSet = new System.Windows.Forms.Button();
-        this.buttonCompression = new System.Windows.Forms.Button();
+        this.buttonDelete = new System.Windows.Forms.Button();
+        this.buttonOpenFile = new System.Windows.Forms.Button();
         this.buttonUncompress = new System.Windows.Forms.Button();
         this.buttonCompress = new System.Windows.Forms.Button();
         this.imageList1 = new System.Windows.Forms.ImageList(this.components);
@@ -699,11 +699,11 @@ public class MainForm : Form
         // 
         this.buttonBack.Image = (System.Drawing.Image)ButtonImages.GetBack();
         this.buttonBack.Location = new System.Drawing.Point(4, 80);
-        this.buttonBack.Name = "btnSave";
+        this.buttonBack.Name = "buttonBack";
         this.buttonBack.Size = new System.Drawing.Size(32, 29);
         this.buttonBack.TabIndex = 14;
         this.buttonBack.UseVisualStyleBackColor = true;
-        this.buttonBack.Click += new System.EventHandler(this.leftBtnClick);
+        this.buttonBack.Click += new System.EventHandler(this.buttonBack_Click);
         // 
         // buttonOpen
         // 
@@ -728,31 +728,31 @@ public class MainForm : Form
         this.buttonNext.UseVisualStyleBackColor = true;
         this.buttonNext.Visible = false;
         // 
-        // buttonDeSet
+        // buttonDelete
         // 
-        this.buttonDeSet.Image = (System.Drawing.Image)ButtonImages.GetDelete();
-        this.buttonDeSet.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
-        this.buttonDeSet.Location = new System.Drawing.Point(222, 28);
-        this.buttonDeSet.Name = "buttonDeSet";
-        this.buttonDeSet.Size = new System.Drawing.Size(75, 48);
-        this.buttonDeSet.TabIndex = 6;
-        this.buttonDeSet.Text = "删除";
-        this.buttonDeSet.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
-        this.buttonDeSet.UseVisualStyleBackColor = true;
-        this.buttonDeSet.Click += new System.EventHandler(this.buttonDeSet_Click);
+        this.buttonDelete.Image = (System.Drawing.Image)ButtonImages.GetDelete();
+        this.buttonDelete.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
+        this.buttonDelete.Location = new System.Drawing.Point(222, 28);
+        this.buttonDelete.Name = "buttonDelete";
+        this.buttonDelete.Size = new System.Drawing.Size(75, 48);
+        this.buttonDelete.TabIndex = 6;
+        this.buttonDelete.Text = "删除";
+        this.buttonDelete.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+        this.buttonDelete.UseVisualStyleBackColor = true;
+        this.buttonDelete.Click += new System.EventHandler(this.buttonDelete_Click);
         // 
-        // buttonCompression
+        // buttonOpenFile
         // 
-        this.buttonCompression.Image = (System.Drawing.Image)ButtonImages.GetOpen();
-        this.buttonCompression.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
-        this.buttonCompression.Location = new System.Drawing.Point(148, 28);
-        this.buttonCompression.Name = "buttonCompression";
-        this.buttonCompression.Size = new System.Drawing.Size(75, 48);
-        this.buttonCompression.TabIndex = 5;
-        this.buttonCompression.Text = "打开";
-        this.buttonCompression.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
-        this.buttonCompression.UseVisualStyleBackColor = true;
-        this.buttonCompression.Click += new System.EventHandler(this.buttonCompression_Click);
+        this.buttonOpenFile.Image = (System.Drawing.Image)ButtonImages.GetOpen();
+        this.buttonOpenFile.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
+        this.buttonOpenFile.Location = new System.Drawing.Point(148, 28);
+        this.buttonOpenFile.Name = "buttonOpenFile";
+        this.buttonOpenFile.Size = new System.Drawing.Size(75, 48);
+        this.buttonOpenFile.TabIndex = 5;
+        this.buttonOpenFile.Text = "打开";
+        this.buttonOpenFile.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+        this.buttonOpenFile.UseVisualStyleBackColor = true;
+        this.buttonOpenFile.Click += new System.EventHandler(this.buttonOpenFile_Click);
         // 
         // buttonUncompress
         // 
@@ -798,8 +798,8 @@ public class MainForm : Form
         this.Controls.Add(this.label1);
         this.Controls.Add(this.buttonOpen);
         this.Controls.Add(this.buttonNext);
-        this.Controls.Add(this.buttonDeSet);
-        this.Controls.Add(this.buttonCompression);
+        this.Controls.Add(this.buttonDelete);
+        this.Controls.Add(this.buttonOpenFile);
         this.Controls.Add(this.buttonUncompress);
         this.Controls.Add(this.buttonCompress);
         this.Controls.Add(this.menuStrip1);

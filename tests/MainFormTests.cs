@@ -65,7 +65,7 @@ public class MainFormTests
         Assert.Equal(Path.Combine(dir, "sub"), Get<TextBox>(form, "textBox_show").Text);
         Assert.Equal(new[] { "b.txt" }, Names(form));
 
-        Call(form, "leftBtnClick", form, EventArgs.Empty);
+        Call(form, "buttonBack_Click", form, EventArgs.Empty);
         Assert.Equal(dir, Get<string>(form, "_path"));
         Assert.Equal(dir, Get<TextBox>(form, "textBox_show").Text);
         Assert.Equal(new[] { "sub" }, Names(form));
@@ -81,12 +81,12 @@ public class MainFormTests
         MainForm form = Open(dir);
 
         Select(form, "a.txt");
-        Call(form, "buttonDeSet_Click", form, EventArgs.Empty);
+        Call(form, "buttonDelete_Click", form, EventArgs.Empty);
         Assert.False(File.Exists(Path.Combine(dir, "a.txt")));
         Assert.Equal(new[] { "sub" }, Names(form));
 
         Select(form, "sub");
-        Call(form, "buttonDeSet_Click", form, EventArgs.Empty);
+        Call(form, "buttonDelete_Click", form, EventArgs.Empty);
         Assert.False(Directory.Exists(Path.Combine(dir, "sub")));
         Assert.Empty(Names(form));
     }
