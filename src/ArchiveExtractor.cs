@@ -2,15 +2,10 @@ using ICSharpCode.SharpZipLib.Zip;
 
 public sealed class ArchiveExtractor
 {
-	public ArchiveExtractor()
-	{
-	}
-
 	public bool ExtractAndOptionallyDelete(string zipFileName, string targetFolder, bool deleteArchive)
 	{
 		bool success = true;
-		string destination = targetFolder;
-		string result = this.ExtractArchive(zipFileName, destination);
+		string result = this.ExtractArchive(zipFileName, targetFolder);
 
 		// The length guard keeps Substring(0, 2) in range. A result of two characters or fewer
 		// always counts as success.
@@ -125,7 +120,7 @@ public sealed class ArchiveExtractor
 					}
 
 					output = System.IO.File.Create(outputPath);
-					int bytesRead = 2048;
+					int bytesRead;
 					byte[] buffer = new byte[2048];
 
 					// Reads until the reader reports zero or fewer bytes for the current entry.

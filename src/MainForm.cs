@@ -242,7 +242,6 @@ public class MainForm : Form
                     ListViewItem subitem;
                     foreach (FileInfo fil in myFile)
                     {
-                        icoInfo = SystemIcons.WinLogo;
                         subitem = new ListViewItem();
                         icoInfo = System.Drawing.Icon.ExtractAssociatedIcon(fil.FullName);
 
@@ -326,7 +325,7 @@ public class MainForm : Form
         string path = string.Empty;
         if (this.listViewFile.SelectedItems.Count > 0)
         {
-            path = (string)this.listViewFile.SelectedItems[0].Text.ToString();
+            path = this.listViewFile.SelectedItems[0].Text;
             // The full path is the current folder, a separator, then the item name; for example
             // "C:\Data" and "a.txt" give "C:\Data\a.txt".
             path = this._path + Path.DirectorySeparatorChar + path;
@@ -340,9 +339,6 @@ public class MainForm : Form
         {
 
             string path = this._path + Path.DirectorySeparatorChar + this.listViewFile.SelectedItems[0].Text;
-
-            string str = this.listViewFile.SelectedItems[0].SubItems[2].Text.ToString();
-
 
             // Items not tagged as folders go through File.Delete. Folders are deleted recursively,
             // contents included, with no confirmation.
@@ -502,7 +498,6 @@ public class MainForm : Form
         Icon icoInfo = SystemIcons.WinLogo;
         foreach (FileInfo fil in myFile)
         {
-            icoInfo = SystemIcons.WinLogo;
             mysub = new ListViewItem(fil.Name, 1);
             icoInfo = System.Drawing.Icon.ExtractAssociatedIcon(fil.FullName);
 
@@ -697,7 +692,7 @@ public class MainForm : Form
         // 
         // buttonBack
         // 
-        this.buttonBack.Image = (System.Drawing.Image)ButtonImages.GetBack();
+        this.buttonBack.Image = ButtonImages.GetBack();
         this.buttonBack.Location = new System.Drawing.Point(4, 80);
         this.buttonBack.Name = "buttonBack";
         this.buttonBack.Size = new System.Drawing.Size(32, 29);
@@ -707,7 +702,7 @@ public class MainForm : Form
         // 
         // buttonOpen
         // 
-        this.buttonOpen.Image = (System.Drawing.Image)ButtonImages.GetFolder();
+        this.buttonOpen.Image = ButtonImages.GetFolder();
         this.buttonOpen.Location = new System.Drawing.Point(679, 80);
         this.buttonOpen.Name = "buttonOpen";
         this.buttonOpen.Size = new System.Drawing.Size(32, 29);
@@ -717,7 +712,7 @@ public class MainForm : Form
         // 
         // buttonNext
         // 
-        this.buttonNext.Image = (System.Drawing.Image)ButtonImages.GetNext();
+        this.buttonNext.Image = ButtonImages.GetNext();
         this.buttonNext.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
         this.buttonNext.Location = new System.Drawing.Point(296, 28);
         this.buttonNext.Name = "buttonNext";
@@ -730,7 +725,7 @@ public class MainForm : Form
         // 
         // buttonDelete
         // 
-        this.buttonDelete.Image = (System.Drawing.Image)ButtonImages.GetDelete();
+        this.buttonDelete.Image = ButtonImages.GetDelete();
         this.buttonDelete.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
         this.buttonDelete.Location = new System.Drawing.Point(222, 28);
         this.buttonDelete.Name = "buttonDelete";
@@ -743,7 +738,7 @@ public class MainForm : Form
         // 
         // buttonOpenFile
         // 
-        this.buttonOpenFile.Image = (System.Drawing.Image)ButtonImages.GetOpen();
+        this.buttonOpenFile.Image = ButtonImages.GetOpen();
         this.buttonOpenFile.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
         this.buttonOpenFile.Location = new System.Drawing.Point(148, 28);
         this.buttonOpenFile.Name = "buttonOpenFile";
@@ -756,7 +751,7 @@ public class MainForm : Form
         // 
         // buttonUncompress
         // 
-        this.buttonUncompress.Image = (System.Drawing.Image)ButtonImages.GetUncompress();
+        this.buttonUncompress.Image = ButtonImages.GetUncompress();
         this.buttonUncompress.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
         this.buttonUncompress.Location = new System.Drawing.Point(74, 28);
         this.buttonUncompress.Name = "buttonUncompress";
@@ -769,7 +764,7 @@ public class MainForm : Form
         // 
         // buttonCompress
         // 
-        this.buttonCompress.Image = (System.Drawing.Image)ButtonImages.GetCompress();
+        this.buttonCompress.Image = ButtonImages.GetCompress();
         this.buttonCompress.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
         this.buttonCompress.Location = new System.Drawing.Point(0, 28);
         this.buttonCompress.Name = "buttonCompress";

@@ -103,7 +103,7 @@ public class RenameForm : Form
     {
         // An empty box keeps the suggested NewName. Text that trims to nothing is rejected and the
         // dialog stays open.
-        if (!(this.textBox1.Text == string.Empty))
+        if (this.textBox1.Text != string.Empty)
         {
             // Leading and trailing spaces are stripped before the name is used.
             this.NewName = this.textBox1.Text.Trim();
